@@ -1,0 +1,10 @@
+namespace ChaChing010POS
+{
+   class Invoice
+   {
+      public Invoice ()
+      {
+
+      }
+   }
+}
