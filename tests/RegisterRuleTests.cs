@@ -1,0 +1,80 @@
+using System.IO;
+using Xunit;
+
+namespace ChaChing010POS.Tests
+{
+   /// <summary>
+   /// The rules, branches and error paths that the register's jobs rest on.
+   /// </summary>
+   public class RegisterRuleTests : RegisterFixture
+   {
+      [Fact]
+      public void anUnknownOrEmptyCodeAddsNoLine()
+      {
+         enter("9999");
+         press("enterButton");
+         Assert.Equal("\n\nPO:  __________________", text("label1"));
+      }
+
+      [Fact]
+      public void aPoKeepsTheMarkupOfTheCustomerItWasMadeFor()
+      {
+         enter("1001");
+         press("customerAccountButton");
+         key("19");
+         press("enterButton", "addPoButton");
+         key("5");
+         press("enterButton");
+         enter("1001");
+         Assert.Equal("\n\nPO:  __________________\n1        1001     Claw Hammer     15.00    15.00\n\nPO:  5\n1        1001     Claw Hammer     10.00    10.00", text("label1"));
+      }
+
+      [Fact]
+      public void eachPoIsTaxedOnItsOwnSubTotalRoundedHalfUp()
+      {
+         enter("1002");
+         press("addPoButton", "addPoButton");
+         enter("1002");
+         press("totalButton");
+         Assert.Contains("SUB-TOTAL     $ 13.50\n                       TAX          0.82\n       GRAND-TOTAL    $ 14.32", text("label1"));
+      }
+
+      [Fact]
+      public void aTenderWithoutTotalIsTakenAsAnItemCode()
+      {
+         press("cashTenderButton");
+         enter("1001");
+         Assert.Equal("\n\nPO:  __________________\n1        1001     Claw Hammer     15.00    15.00", text("label1"));
+      }
+
+      [Fact]
+      public void anExactTenderPostsNoCashBack()
+      {
+         enter("1001");
+         press("totalButton", "BankCardTenderButton");
+         enter("15.90");
+         Assert.Equal(new[] { "15.9|3|01234|AOK" }, rovers("SELECT AmountPaid, PaymentTypeID, AccountNumber, ConfirmationNumber FROM Payment"));
+      }
+
+      [Fact]
+      public void anOrderWithNoItemsIsNotWritten()
+      {
+         press("totalButton", "miscTenderButton");
+         enter("5");
+         Assert.Equal(bannerText, text("label1"));
+         Assert.Empty(rovers("SELECT * FROM Orders"));
+         Assert.Empty(rovers("SELECT * FROM Payment"));
+      }
+
+      [Fact]
+      public void aSaleThatCannotBeRecordedPrintsNoReceipt()
+      {
+         enter("1001");
+         press("totalButton", "cashTenderButton");
+         File.Delete("Rovers_Schema.mdb");
+         enter("20");
+         Assert.Equal("label3", text("label3"));
+         Assert.Equal(bannerText, text("label1"));
+      }
+   }
+}
