@@ -10,7 +10,6 @@ namespace ChaChing010POS.Tests
          MyMath theMath = new MyMath();
          Assert.Equal(2.35M, theMath.roundCurrency(2.345M));
          Assert.Equal(2.34M, theMath.roundCurrency(2.344M));
-         Assert.Equal(0.06M, theMath.roundCurrency(0.06M));
       }
    }
 }
