@@ -81,6 +81,7 @@ namespace ChaChing010POS
          string preBilled;
          SubTotal = 0;
          Tax1 = 0;
+         decimal unroundedTax = 0;
          StringBuilder preSnazzy = new StringBuilder();
          ItemList.ForEach(delegate(PoLineItem s)
          {
@@ -89,8 +90,9 @@ namespace ChaChing010POS
             SubTotal = SubTotal + itemPriceTotal;
 
             preSnazzy.Append(string.Format("\n{0}        {1}     {2}     {3}    {4}", s.Quantity, s.UPC_SKU, s.Description, string.Format("{0:F2}", customerPrice), string.Format("{0:F2}", itemPriceTotal)));
-            decimal salesTaxRate = 0.06M;
-            Tax1 = new MyMath().roundCurrency(salesTaxRate * SubTotal);
+            decimal salesTaxRate = s.SalesTaxRate;
+            unroundedTax = unroundedTax + salesTaxRate * itemPriceTotal;
+            Tax1 = new MyMath().roundCurrency(unroundedTax);
          });
          preBilled = preSnazzy.ToString();
          return preBilled;

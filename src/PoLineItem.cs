@@ -12,7 +12,7 @@ namespace ChaChing010POS
       private long TaxLocalityID;
       public decimal WholesalePrice;
       public string Description;
-      public decimal SalesTaxRate;        //these rates may never be used unless an atypical post-sale amendment is possible
+      public decimal SalesTaxRate;        //the PO taxes the item at this rate; the rates below may never be used unless an atypical post-sale amendment is possible
       public decimal PerItemTax;
       public decimal ExciseTaxRate;
       public decimal PerItemExciseTax;

@@ -24,15 +24,20 @@ namespace ChaChing010POS.Tests
          Directory.CreateDirectory(workFolder);
          foreach (string theSchema in new string[] { "Elmwood_Schema", "Rovers_Schema" })
          {
-            using (SqliteConnection theConnection = new SqliteConnection("Data Source=" + Path.Combine(workFolder, theSchema + ".mdb")))
-            {
-               theConnection.Open();
-               new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, theSchema + ".sql")), theConnection).ExecuteNonQuery();
-            }
+            execute(Path.Combine(workFolder, theSchema + ".mdb"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, theSchema + ".sql")));
          }
          Directory.SetCurrentDirectory(workFolder);
          form = new v10PosForm();
          form.Show();
+      }
+
+      protected void execute(string theDatabase, string theSql)
+      {
+         using (SqliteConnection theConnection = new SqliteConnection("Data Source=" + theDatabase))
+         {
+            theConnection.Open();
+            new SqliteCommand(theSql, theConnection).ExecuteNonQuery();
+         }
       }
 
       protected void press(params string[] theButtons)

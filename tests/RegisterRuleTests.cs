@@ -40,6 +40,15 @@ namespace ChaChing010POS.Tests
       }
 
       [Fact]
+      public void aPoIsTaxedAtTheRateOfItsTaxLocality()
+      {
+         execute("Elmwood_Schema.mdb", "UPDATE TaxLocality SET SalesTaxRate = 0.08 WHERE TaxLocalityID = 12");
+         enter("1001");
+         press("totalButton");
+         Assert.Contains("SUB-TOTAL     $ 15.00\n                       TAX          1.20\n       GRAND-TOTAL    $ 16.20", text("label1"));
+      }
+
+      [Fact]
       public void aTenderWithoutTotalIsTakenAsAnItemCode()
       {
          press("cashTenderButton");
