@@ -77,8 +77,8 @@ namespace ChaChing010POS
 
       public void identifyTheAccountHolder(long theAccountId)
       {
-         accountId = theAccountId;
          order.getNewCustomer(theAccountId);
+         accountId = theAccountId;
       }
 
       public bool enterItem(long Quantity, string UPC_SKU)

@@ -69,6 +69,10 @@ namespace ChaChing010POS
                   CardCarrierId = Convert.ToInt64(myReader[2].ToString());
                }
                myReader.Close();
+               if (AccountHolderName == null)   //no row was read: there is no such account
+               {
+                  throw new ArgumentException("No account " + AccountHolderId);
+               }
 
                CardCarrierName = getSalesRepInfo(CardCarrierId);
                if (CardCarrierId != AccountHolderId) //different people, so add the account holder name to the card carrier name
@@ -80,6 +84,7 @@ namespace ChaChing010POS
             catch (Exception)
             {
                CardCarrierName = "CardCarrierName";
+               throw;   //a party that could not be read must not price the order
             }
          }
       }

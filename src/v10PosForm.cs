@@ -749,9 +749,16 @@ namespace ChaChing010POS
 				// quantity, then plain item entry.
 				if (setCustomerAccount == true)
 				{
-					station.identifyTheAccountHolder(Convert.ToInt64(textBox2.Text));
+					try
+					{
+						station.identifyTheAccountHolder(Convert.ToInt64(textBox2.Text));
+						beeper.soundAddPoSuccess();
+					}
+					catch (Exception)
+					{
+						beeper.soundErrorBeep();
+					}
 					clearValues();
-					beeper.soundAddPoSuccess();
 					setCustomerAccount = false;
 				}
 				else
@@ -996,16 +1003,23 @@ namespace ChaChing010POS
 		}
 
 		/// <summary>
-		/// Same two-step pattern as ADD PO. Committing with an empty box makes Convert.ToInt64
-		/// throw FormatException.
+		/// Same two-step pattern as ADD PO. An empty box, or an account that cannot be loaded,
+		/// sounds the error beep and keeps the customer the order had.
 		/// </summary>
 		private void customerAccountButton_Click(object sender, System.EventArgs e)
 		{
 			if (setCustomerAccount == true)
 			{
-				station.identifyTheAccountHolder(Convert.ToInt64(textBox2.Text));
+				try
+				{
+					station.identifyTheAccountHolder(Convert.ToInt64(textBox2.Text));
+					beeper.soundAddPoSuccess();
+				}
+				catch (Exception)
+				{
+					beeper.soundErrorBeep();
+				}
 				clearValues();
-				beeper.soundAddPoSuccess();
 				setCustomerAccount = false;
 			}
 			else

@@ -49,6 +49,22 @@ namespace ChaChing010POS.Tests
       }
 
       [Fact]
+      public void aCustAcctThatCannotBeLoadedKeepsTheCustomer()
+      {
+         press("customerAccountButton", "customerAccountButton", "customerAccountButton");
+         enter("99");
+         execute("Elmwood_Schema.mdb", "DELETE FROM SavedQueries WHERE Name = 'getAccountSpecifics'");
+         press("customerAccountButton");
+         key("19");
+         press("customerAccountButton");
+         enter("1001");
+         Assert.Equal("\n\nPO:  __________________\n1        1001     Claw Hammer     15.00    15.00", text("label1"));
+         press("totalButton");
+         Assert.Contains("\nWalk-in Customer            Transaction:  0\n", text("label1"));
+         Assert.ThrowsAny<System.Exception>(() => new v10PosForm());
+      }
+
+      [Fact]
       public void aTenderWithoutTotalIsTakenAsAnItemCode()
       {
          press("cashTenderButton");
