@@ -623,17 +623,22 @@ namespace ChaChing010POS
 
 		/// <summary>
 		/// An empty quantity box means one unit. A quantity that is not a whole number, such as
-		/// "2.5", makes Convert.ToInt64 throw FormatException.
+		/// "2.5", sounds the error beep and adds nothing.
 		/// </summary>
 		void submitItem()
 		{
+			long theQuantity;
 			if (textBox1.Text.Length == 0)
 			{
 				station.enterItem(1,textBox2.Text); 
 			}
+			else if (long.TryParse(textBox1.Text, out theQuantity))
+			{
+				station.enterItem(theQuantity,textBox2.Text); 
+			}
 			else
 			{
-				station.enterItem(Convert.ToInt64(textBox1.Text),textBox2.Text); 
+				beeper.soundErrorBeep();
 			}
 			clearValues();
 			label1.Text = station.showItems();
@@ -642,8 +647,8 @@ namespace ChaChing010POS
 				
 		/// <summary>
 		/// A nonzero paymentTypeId means a tender method was chosen after TOTAL, so the typed value
-		/// is a money amount rather than an item code. Convert.ToDecimal throws FormatException if
-		/// the box is empty.
+		/// is a money amount rather than an item code. An empty box or one that is not a number
+		/// sounds the error beep, is cleared, and leaves the tender waiting for its amount.
 		/// </summary>
 		private void enterButton_Click(object sender, System.EventArgs e)
 		{	
@@ -651,38 +656,45 @@ namespace ChaChing010POS
 			// By convention, the enterButton is used for any finalization
 			if (paymentTypeId > 0)
 			{
+				decimal theAmount;
+				if (decimal.TryParse(textBox2.Text, out theAmount) == false)
+				{
+					beeper.soundErrorBeep();
+					clearValues();
+					return;
+				}
 				switch(paymentTypeId)
 				{
 					case 1: // cash is the default
 					{
-						station.AmountTenderedCash = station.AmountTenderedCash + Convert.ToDecimal(textBox2.Text);
+						station.AmountTenderedCash = station.AmountTenderedCash + theAmount;
 						break;
 					}
 					case 2:
 					{
-						station.AmountTenderedCheck = station.AmountTenderedCheck + Convert.ToDecimal(textBox2.Text);
+						station.AmountTenderedCheck = station.AmountTenderedCheck + theAmount;
 						break;
 					}
 					case 3:
 					{
-						station.AmountTenderedBankCard = station.AmountTenderedBankCard + Convert.ToDecimal(textBox2.Text);
+						station.AmountTenderedBankCard = station.AmountTenderedBankCard + theAmount;
 						break;
 					}
 					// No button on this form sends 4. The value 5 comes from MISC TENDER and
 					// accrues to the in-house account.
 					case 4:
 					{
-						station.AmountTenderedLayawayAccount = station.AmountTenderedLayawayAccount + Convert.ToDecimal(textBox2.Text);
+						station.AmountTenderedLayawayAccount = station.AmountTenderedLayawayAccount + theAmount;
 						break;
 					}
 					case 5:
 					{
-						station.AmountTenderedHouseAccount = station.AmountTenderedHouseAccount + Convert.ToDecimal(textBox2.Text);
+						station.AmountTenderedHouseAccount = station.AmountTenderedHouseAccount + theAmount;
 						break;
 					}
 					default:
 					{
-						station.AmountTenderedCash = station.AmountTenderedCash + Convert.ToDecimal(textBox2.Text);
+						station.AmountTenderedCash = station.AmountTenderedCash + theAmount;
 						break;
 					}
 				}

@@ -55,6 +55,12 @@ namespace ChaChing010POS.Tests
       public void aQuantityCarriesToTheNextItem()
       {
          press("setQuantityButton");
+         key("2.5");
+         press("enterButton");
+         enter("1001");
+         Assert.Equal("", text("label1"));
+
+         press("setQuantityButton");
          key("3");
          press("enterButton");
          enter("1001");
@@ -118,7 +124,8 @@ namespace ChaChing010POS.Tests
          press("totalButton", "CheckTenderButton");
          enter("10");
          Assert.EndsWith("\nCheck Amount Tendered = $10.00\nCharge Amount Tendered = $0.00\nIn-House Credit Amount Tendered = $0.00\n\nTotal Amount Tendered = $10.00\n\n Amount Now Due =$5.90", text("label1"));
-         press("cashTenderButton");
+         press("cashTenderButton", "enterButton");
+         enter("..");
          enter("20");
 
          string theReceipt = text("label3");
