@@ -186,6 +186,7 @@ namespace ChaChing010POS
                         insertCommand.Parameters.Add("@Aguid", OleDbType.VarChar, 50).Value = aGuid;
                         insertCommand.ExecuteNonQuery();
                         recordUpdated = true;
+                        submittedOk = true;
 
                         //need to get the generated key corresponding to this record's guid
                         if (recordUpdated)
@@ -216,9 +217,9 @@ namespace ChaChing010POS
                             {
                                 try
                                 {
-                                    // gogogo opens its own connection. Its false result is
-                                    // ignored, and only an exception would clear recordUpdated.
-                                    gogogo();
+                                    // gogogo opens its own connection. Without the order
+                                    // instance row the order does not count as recorded.
+                                    recordUpdated = gogogo();
                                 }
                                 catch
                                 {

@@ -94,6 +94,13 @@ namespace ChaChing010POS.Tests
       [Fact]
       public void aSaleThatCannotBeRecordedPrintsNoReceipt()
       {
+         execute("Rovers_Schema.mdb", "DELETE FROM SavedQueries WHERE Name = 'submitOrderInstance'");
+         enter("1001");
+         press("totalButton", "cashTenderButton");
+         enter("20");
+         Assert.Equal("label3", text("label3"));
+         Assert.Empty(rovers("SELECT * FROM Payment"));
+
          enter("1001");
          press("totalButton", "cashTenderButton");
          File.Delete("Rovers_Schema.mdb");
