@@ -180,27 +180,25 @@ namespace ChaChing010POS
 
       public string prepareSubTotalReceipt()      //for production
       {
-         SubTotal = order.subTotal;
-         Tax1 = order.tax1;
-         GrandTotal = order.grandTotal;
-
          StringBuilder sb = new StringBuilder();
 
          sb.Append( getHeaderForReceipt());
          sb.Append( getItemListingForReceipt());      //call the method whch prepares the items into string format
+         SubTotal = order.subTotal;
+         Tax1 = order.tax1;
+         GrandTotal = order.grandTotal;
          sb.Append(getFooterForReceipt());
          return sb.ToString();
       }
 
       public string preparePrinterReceipt()
       {
-         SubTotal = order.subTotal;
-         Tax1 = order.tax1;
-         GrandTotal = order.grandTotal;
-
          StringBuilder sb = new StringBuilder();
          sb.Append(getHeaderForReceipt());
          sb.Append(getItemListingForReceipt());      //call the method whch prepares the items into string format
+         SubTotal = order.subTotal;
+         Tax1 = order.tax1;
+         GrandTotal = order.grandTotal;
          sb.Append(getFooterForReceipt());
          sb.Append(getPaymentListingForReceipt());
          return sb.ToString();
