@@ -14,12 +14,10 @@ namespace ChaChing010POS
         /// <returns></returns>
         public decimal roundCurrency(decimal rawDecimalValue)
         {
-            // Adding 0.005 then truncating to hundredths rounds half up for positive amounts, e.g.
-            // 2.345 becomes 234.5, cast to 234... actually 2.350 times 100 is 235, giving 2.35.
-            // The cast truncates toward zero, so a negative amount ends up one cent off the
-            // half-up result. The double 0.01 factor can add binary noise before the conversion
-            // back to decimal.
-            return (Convert.ToDecimal(0.01 * (int)(100 * (rawDecimalValue + 0.005m))));
+            // Adding 0.005 then rounding down to hundredths rounds half up, e.g. 2.345 plus 0.005
+            // is 235 hundredths, giving 2.35, and -2.344 plus 0.005 rounds down to -234 hundredths.
+            // It stays in decimal, so no amount overflows and no binary noise is added.
+            return (Math.Floor(100 * (rawDecimalValue + 0.005m)) / 100);
         }
 
     }

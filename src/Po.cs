@@ -48,13 +48,16 @@ namespace ChaChing010POS
       {
          bool result = true;
          ItemList.Add(new PoLineItem(Quantity, UPC_SKU, taxLocalityId));  //create a new item in the list of items
-         beeper.soundItemAcceptance();
          if (ItemList[ItemList.Count - 1].ValidItem == false)
          {
             //delete the invalid entry...start over
             deleteItem();
             beeper.soundErrorBeep();
             result = false;
+         }
+         else
+         {
+            beeper.soundItemAcceptance();
          }
 
          return result;

@@ -589,8 +589,8 @@ namespace ChaChing010POS
 		}
 
 		/// <summary>
-		/// Resets the quantity, PO and total modes and the tender selection, then starts a fresh
-		/// order on the station for the current sales rep.
+		/// Resets the quantity, PO, customer account and total modes and the tender selection, then
+		/// starts a fresh order on the station for the current sales rep.
 		/// </summary>
 		void prepareForNewOrder()
 		{
@@ -598,6 +598,7 @@ namespace ChaChing010POS
 			paymentTypeId = 0;
 			setTotal = false;
 			setPo = false;
+			setCustomerAccount = false;
 			clearValues();
 			label1.Text = bannerText;
 			station.prepareForNewOrder(station.SalesRepID);
