@@ -217,9 +217,10 @@ namespace ChaChing010POS
                             {
                                 try
                                 {
-                                    // gogogo opens its own connection. Without the order
-                                    // instance row the order does not count as recorded.
-                                    recordUpdated = gogogo();
+                                    // makeNewRecordOrderInstance opens its own connection.
+                                    // Without the order instance row the order does not count
+                                    // as recorded.
+                                    recordUpdated = makeNewRecordOrderInstance();
                                 }
                                 catch
                                 {
@@ -238,7 +239,7 @@ namespace ChaChing010POS
             return recordUpdated;
         }
 
-        private Boolean gogogo()
+        private Boolean makeNewRecordOrderInstance()
         {
             Boolean success = false;
 
