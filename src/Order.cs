@@ -90,12 +90,12 @@ namespace ChaChing010POS
 
         private void soundAddPoSuccess()
         {
-            Console.Beep(1000, 80);
+            beeper.soundAddPoSuccess();
         }
 
         public void soundAddPoInitiating()
         {
-            Console.Beep(500, 60);
+            beeper.soundAddPoInitiating();
         }
 
         public void addPo(string thePoReference, long theReceiverID, long theDeliveryTypeID, DateTime theDateWanted, string theNotesMemo)
