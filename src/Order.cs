@@ -169,8 +169,6 @@ namespace ChaChing010POS
             {
                 string connString = GetConnectionString();
 
-                StringBuilder queryString = new StringBuilder();
-
                 using (OleDbConnection conn = new OleDbConnection(connString))
                 {
                     try
@@ -245,8 +243,6 @@ namespace ChaChing010POS
 
             string connString = GetConnectionString();
 
-            StringBuilder queryString = new StringBuilder();
-
             if (orderID != 0)
             {
                 using (OleDbConnection conn = new OleDbConnection(connString))
@@ -310,7 +306,6 @@ namespace ChaChing010POS
 
         private string getItemListingForReceipt()
         {
-            string preSnazzy;
             // Totals are rebuilt from the Pos each time a listing is made, which overwrites any
             // values set by calculateGrandTotal.
             subTotal = 0;
@@ -324,8 +319,7 @@ namespace ChaChing010POS
                 tax1 += thePoa.Tax1;
             });
             grandTotal = subTotal + tax1;
-            preSnazzy = prepReceipt.ToString();
-            return preSnazzy;
+            return prepReceipt.ToString();
         }
         
         public string showItems()
@@ -335,9 +329,7 @@ namespace ChaChing010POS
 
         public string prepareReceipt()
         {
-            StringBuilder prepReceipt = new StringBuilder();
-            prepReceipt.Append(getItemListingForReceipt());
-            return prepReceipt.ToString();
+            return getItemListingForReceipt();
         }
 
         private static string GetConnectionString()

@@ -228,8 +228,7 @@ namespace ChaChing010POS
 
       private string getHeaderForReceipt()
       {
-         string preSnazzy = getReceiptHeader();
-         return preSnazzy;
+         return getReceiptHeader();
       }
 
       private string getFooterForReceipt()

@@ -1,6 +1,5 @@
 using System;
 using System.Data.OleDb;
-using System.Text;
 using System.Data;
 
 namespace ChaChing010POS
@@ -24,7 +23,6 @@ namespace ChaChing010POS
       {
          string salesRep = "";
          string connectionString = GetConnectionString();
-         StringBuilder sb1 = new StringBuilder();
          using (OleDbConnection myConnection = new OleDbConnection(connectionString))
          {
             try
@@ -52,7 +50,6 @@ namespace ChaChing010POS
       public void getAccountSpecifics()
       {
          string connectionString = GetConnectionString();
-         StringBuilder sb1 = new StringBuilder();
          using (OleDbConnection myConnection = new OleDbConnection(connectionString))
          {
             try

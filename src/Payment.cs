@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using System.Text;
 
 namespace ChaChing010POS
 {
@@ -109,8 +108,6 @@ namespace ChaChing010POS
             // rethrows.
             Boolean pSuccess = false;
             string connString = GetConnectionString();
-
-            StringBuilder queryString = new StringBuilder();
 
             using (OleDbConnection conn = new OleDbConnection(connString))
             {

@@ -81,14 +81,13 @@ namespace ChaChing010POS
 
       private string getItemListingForReceipt()
       {
-         string preBilled;
          SubTotal = 0;
          Tax1 = 0;
          decimal unroundedTax = 0;
          StringBuilder preSnazzy = new StringBuilder();
          ItemList.ForEach(delegate(PoLineItem s)
          {
-            decimal customerPrice = Convert.ToDecimal(0.01) * Convert.ToDecimal(Convert.ToInt64(MarkupRate * Convert.ToDecimal(.1) * s.WholesalePrice));
+            decimal customerPrice = 0.01M * Convert.ToInt64(MarkupRate * 0.1M * s.WholesalePrice);
             decimal itemPriceTotal = s.Quantity * customerPrice;
             SubTotal = SubTotal + itemPriceTotal;
 
@@ -97,8 +96,7 @@ namespace ChaChing010POS
             unroundedTax = unroundedTax + salesTaxRate * itemPriceTotal;
             Tax1 = new MyMath().roundCurrency(unroundedTax);
          });
-         preBilled = preSnazzy.ToString();
-         return preBilled;
+         return preSnazzy.ToString();
       }
 
 

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Data.OleDb;
 using System.Data;
 
@@ -31,7 +30,6 @@ namespace ChaChing010POS
       private void getTheItemSpecifics()
       {
          string connectionString = GetConnectionString();
-         StringBuilder sb1 = new StringBuilder();
          using (OleDbConnection myConnection = new OleDbConnection(connectionString))
          {
             try
@@ -44,7 +42,7 @@ namespace ChaChing010POS
                OleDbDataReader myReader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
                while (myReader.Read())
                {
-                  WholesalePrice = (decimal)Convert.ToInt64(myReader[0]);
+                  WholesalePrice = Convert.ToInt64(myReader[0]);
                   Description = myReader[1].ToString();
                   SalesTaxRate = Convert.ToDecimal(myReader[2].ToString());
                   ExciseTaxRate = Convert.ToDecimal(myReader[3].ToString());

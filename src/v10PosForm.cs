@@ -959,8 +959,7 @@ namespace ChaChing010POS
 				if (textBox2.Text.Length > 0)
 				{
 					char [] theChars = textBox2.Text.ToCharArray();
-					string ss = new string(theChars,0,textBox2.Text.Length-1); 
-					textBox2.Text = ss;
+					textBox2.Text = new string(theChars,0,textBox2.Text.Length-1);
 				}
 			}
 			else
@@ -968,8 +967,7 @@ namespace ChaChing010POS
 				if (textBox1.Text.Length > 0)
 				{
 					char[] theChars = textBox1.Text.ToCharArray();
-					string ss = new string(theChars,0,textBox1.Text.Length-1);
-					textBox1.Text = ss;
+					textBox1.Text = new string(theChars,0,textBox1.Text.Length-1);
 				}
 			}
 		}

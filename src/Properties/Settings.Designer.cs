@@ -7,7 +7,7 @@ namespace ChaChing010POS.Properties
 	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8.0.0.0")]
 	internal sealed class Settings : System.Configuration.ApplicationSettingsBase
 	{
-		private static Settings defaultInstance = (Settings)(object)SettingsBase.Synchronized(new Settings());
+		private static Settings defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
 
 		public static Settings Default
 		{
