@@ -19,7 +19,7 @@ namespace ChaChing010POS
 		private System.Windows.Forms.Label quantityLabel;
 		private System.Windows.Forms.Label upcLabel;
 		private System.Windows.Forms.Button deleteButton;
-		private System.Windows.Forms.Button doneButton;
+		private System.Windows.Forms.Button loginButton;
 		private System.Windows.Forms.Button number_1_Button;
 		private System.Windows.Forms.Button number_2_Button;
 		private System.Windows.Forms.Button number_3_Button;
@@ -101,7 +101,7 @@ namespace ChaChing010POS
 			this.quantityLabel = new System.Windows.Forms.Label();
 			this.upcLabel = new System.Windows.Forms.Label();
 			this.deleteButton = new System.Windows.Forms.Button();
-			this.doneButton = new System.Windows.Forms.Button();
+			this.loginButton = new System.Windows.Forms.Button();
 			this.number_1_Button = new System.Windows.Forms.Button();
 			this.number_2_Button = new System.Windows.Forms.Button();
 			this.number_3_Button = new System.Windows.Forms.Button();
@@ -212,18 +212,18 @@ namespace ChaChing010POS
 			this.deleteButton.UseVisualStyleBackColor = true;
 			this.deleteButton.Click += new System.EventHandler(this.deleteButton_Click);
 			// 
-			// doneButton
+			// loginButton
 			// 
-			this.doneButton.Enabled = false;
-			this.doneButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.doneButton.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
-			this.doneButton.Location = new System.Drawing.Point(577, 52);
-			this.doneButton.Name = "doneButton";
-			this.doneButton.Size = new System.Drawing.Size(66, 44);
-			this.doneButton.TabIndex = 8;
-			this.doneButton.Text = "LOGIN -OUT";
-			this.doneButton.UseVisualStyleBackColor = true;
-			this.doneButton.Click += new System.EventHandler(this.loginButton_Click);
+			this.loginButton.Enabled = false;
+			this.loginButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.loginButton.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
+			this.loginButton.Location = new System.Drawing.Point(577, 52);
+			this.loginButton.Name = "loginButton";
+			this.loginButton.Size = new System.Drawing.Size(66, 44);
+			this.loginButton.TabIndex = 8;
+			this.loginButton.Text = "LOGIN -OUT";
+			this.loginButton.UseVisualStyleBackColor = true;
+			this.loginButton.Click += new System.EventHandler(this.loginButton_Click);
 			// 
 			// number_1_Button
 			// 
@@ -551,7 +551,7 @@ namespace ChaChing010POS
 			this.Controls.Add(this.number_3_Button);
 			this.Controls.Add(this.number_2_Button);
 			this.Controls.Add(this.number_1_Button);
-			this.Controls.Add(this.doneButton);
+			this.Controls.Add(this.loginButton);
 			this.Controls.Add(this.deleteButton);
 			this.Controls.Add(this.upcLabel);
 			this.Controls.Add(this.quantityLabel);
