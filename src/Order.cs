@@ -312,11 +312,11 @@ namespace ChaChing010POS
             tax1 = 0;
             grandTotal = 0;
             StringBuilder prepReceipt = new StringBuilder();
-            PoList.ForEach(delegate(Po thePoa)
+            PoList.ForEach(delegate(Po thePo)
             {
-                prepReceipt.Append("\n\n" + thePoa.prepareReceipt());
-                subTotal += thePoa.SubTotal;
-                tax1 += thePoa.Tax1;
+                prepReceipt.Append("\n\n" + thePo.prepareReceipt());
+                subTotal += thePo.SubTotal;
+                tax1 += thePo.Tax1;
             });
             grandTotal = subTotal + tax1;
             return prepReceipt.ToString();

@@ -39,7 +39,7 @@ namespace ChaChing010POS
          confirmationNumber = "AOK";
       }
 
-      public long whoIsIt()
+      public long getCustomerRepId()
       {
          return CustomerRepID;
       }

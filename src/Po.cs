@@ -30,11 +30,11 @@ namespace ChaChing010POS
 
       //Constructors and Destructors    
 
-      public Po(long theOrderId, string thePoReference, long thetaxLocalityId, long theReceiverID, long theDeliveryTypeID, decimal theMarkupRate)
+      public Po(long theOrderId, string thePoReference, long theTaxLocalityId, long theReceiverID, long theDeliveryTypeID, decimal theMarkupRate)
       {
          OrderID = theOrderId;
          PoReference = thePoReference;
-         taxLocalityId = thetaxLocalityId;
+         taxLocalityId = theTaxLocalityId;
          ReceiverID = theReceiverID;
          DeliveryTypeID = theDeliveryTypeID;
          MarkupRate = theMarkupRate;
