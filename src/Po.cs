@@ -92,8 +92,7 @@ namespace ChaChing010POS
             SubTotal = SubTotal + itemPriceTotal;
 
             preSnazzy.Append(string.Format("\n{0}        {1}     {2}     {3}    {4}", s.Quantity, s.UPC_SKU, s.Description, string.Format("{0:F2}", customerPrice), string.Format("{0:F2}", itemPriceTotal)));
-            decimal salesTaxRate = s.SalesTaxRate;
-            unroundedTax = unroundedTax + salesTaxRate * itemPriceTotal;
+            unroundedTax = unroundedTax + s.SalesTaxRate * itemPriceTotal;
             Tax1 = new MyMath().roundCurrency(unroundedTax);
          });
          return preSnazzy.ToString();
