@@ -762,17 +762,7 @@ namespace ChaChing010POS
 				// quantity, then plain item entry.
 				if (setCustomerAccount == true)
 				{
-					try
-					{
-						station.identifyTheAccountHolder(Convert.ToInt64(textBox2.Text));
-						beeper.soundAddPoSuccess();
-					}
-					catch (Exception)
-					{
-						beeper.soundErrorBeep();
-					}
-					clearValues();
-					setCustomerAccount = false;
+					this.customerAccountButton_Click(sender,e);
 				}
 				else
 				{
